@@ -1,0 +1,18 @@
+using System;
+using System.IO;
+using HarmonyLib;
+using Xunit;
+
+public class ModuleTests
+{
+    [Theory]
+    [InlineData(typeof(NoPriceyWeapon.Main), "NoPriceyWeapon Loaded.\n")]
+    public void ModuleCapsTiersOfTwoHandedWeaponsAndJavelins(Type module, string loaded)
+    {
+        var output = new StringWriter();
+        Console.SetOut(output);
+        Game.Main(new[] { module.Assembly.Location, "TwoHandedSword", "7", "TwoHandedAxe", "3.25", "TwoHandedPolearm", "12", "Javelin", "19", "Javelin", "2", "OneHandedSword", "7" });
+        new Harmony("tests").UnpatchAll();
+        Assert.Equal(loaded + "5\n3.5\n6\n7\n2\n7\n", output.ToString());
+    }
+}
