@@ -7,6 +7,7 @@ public class ModuleTests
 {
     [Theory]
     [InlineData(typeof(NoPriceyWeapon.Main), "NoPriceyWeapon Loaded.\n")]
+    [InlineData(typeof(Reform.Main), "")]
     public void ModuleCapsTiersOfTwoHandedWeaponsAndJavelins(Type module, string loaded)
     {
         var output = new StringWriter();
