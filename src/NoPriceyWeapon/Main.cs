@@ -15,7 +15,10 @@ namespace NoPriceyWeapon
             var harmony = new Harmony("mod.bannerlord.no.pricey.weapons");
             // PatchAll applies every [HarmonyPatch] class in this assembly, such as
             // ItemValueFixes, under this Harmony ID.
-            harmony.PatchAll();
+            if (!Harmony.HasAnyPatches(harmony.Id))
+            {
+                harmony.PatchAll();
+            }
             InformationManager.DisplayMessage(new InformationMessage("NoPriceyWeapon Loaded."));
         }
     }

@@ -7,7 +7,10 @@ namespace Reform
     {
         protected override void OnBeforeInitialModuleScreenSetAsRoot()
         {
-            new Harmony("mod.bannerlord.reform").PatchAll();
+            if (!Harmony.HasAnyPatches("mod.bannerlord.reform"))
+            {
+                new Harmony("mod.bannerlord.reform").PatchAll();
+            }
         }
     }
 }

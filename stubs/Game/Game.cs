@@ -1,5 +1,5 @@
-// Stand-in for the game, and for the parts of its assemblies (TaleWorlds.Core,
-// TaleWorlds.MountAndBlade) that the modules use: it loads a module and asks for weapon tiers.
+// Stand-in for the game and its assemblies (TaleWorlds.Core, TaleWorlds.MountAndBlade):
+// it loads a module and asks for weapon tiers.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -21,13 +21,13 @@ namespace TaleWorlds.Core
 
     public class WeaponComponentData
     {
-        public WeaponClass WeaponClass { get; set; }
-        public float Tier { get; set; }
+        public WeaponClass WeaponClass;
+        public float Tier;
     }
 
     public class WeaponComponent
     {
-        public WeaponComponentData PrimaryWeapon { get; set; }
+        public WeaponComponentData PrimaryWeapon;
     }
 
     public class DefaultItemValueModel
@@ -39,14 +39,9 @@ namespace TaleWorlds.Core
         }
     }
 
-    public class InformationMessage
+    public class InformationMessage(string information)
     {
-        public readonly string Information;
-
-        public InformationMessage(string information)
-        {
-            Information = information;
-        }
+        public readonly string Information = information;
     }
 
     public static class InformationManager
